@@ -1,0 +1,102 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class BulletForward4 : MonoBehaviour
+{
+
+    public GameObject Missile;
+    public GameObject MissilePos;
+
+    public static bool bulletchk;
+    public static bool soundchk;
+
+    public GameObject hero;
+    public AudioClip hitsound;
+   GameObject bullet;
+
+    public GameObject bloodparticles;
+    public GameObject clones;
+
+
+    void Start()
+    {
+        bulletchk = false;
+        soundchk = false;
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+
+        // bulletchk is static and shared by every instance, so clearing it before spawning lets
+        // only one instance fire per signal.
+        if (bulletchk)
+        {
+            bulletchk = false;
+
+            bullet = Instantiate(Missile, MissilePos.transform.position, MissilePos.transform.rotation);
+            StartCoroutine("BulletsFake");
+        }
+
+        if (bullet)
+        {
+            //for accurating shooting
+
+            bullet.transform.Translate(Vector3.forward * 10f);
+            // This overrides the Translate result. The bullet sits at most 10 units from this
+            // enemy toward the hero: with the hero 25 away, it lands 10 along that line.
+            bullet.transform.position = Vector3.MoveTowards(transform.position, hero.transform.position, 10.0f);
+
+            Destroy(bullet, 2.0f);
+
+        }
+
+    }
+
+
+    void OnCollisionEnter(Collision hit)
+    {
+
+
+        if (hit.collider.name == "Hero Player")
+        {
+
+            heroattack.aniControl = true;
+
+            soundchk = true;
+
+            HealthController.lifecounter++;
+
+            // Destroy takes effect at frame end, so the lines below still run.
+            Destroy(gameObject);
+
+            new WaitForSeconds(1);
+
+
+            hit.transform.gameObject.GetComponent<Animation>().CrossFade("react");
+            clones = Instantiate(bloodparticles, new Vector3(hero.transform.position.x, hero.transform.position.y + 1f, hero.transform.position.z), hero.transform.rotation) as GameObject;
+            Destroy(clones, 1.0f);
+            //Player hiting
+            hit.transform.gameObject.GetComponent<AudioSource>().PlayOneShot(hitsound);
+
+
+        }
+
+
+    }
+
+    IEnumerator BulletsFake()
+    {
+
+        yield return new WaitForSeconds(3);
+        bulletchk = true;
+        soundchk = false;
+        newattacking9.bulletnew = false;
+    }
+
+
+
+}

@@ -1,0 +1,102 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class BulletForward40 : MonoBehaviour
+{
+
+    public GameObject Missile;
+    public GameObject MissilePos;
+
+    public static bool bulletchk;
+    public static bool soundchk;
+
+    public GameObject hero;
+    public AudioClip hitsound;
+   GameObject bullet;
+
+    public GameObject bloodparticles;
+    public GameObject clones;
+
+
+    void Start()
+    {
+        bulletchk = false;
+        soundchk = false;
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+
+        // The static flag is shared across all instances, so clearing it before spawning means
+        // only one instance fires per signal.
+        if (bulletchk)
+        {
+            bulletchk = false;
+
+            bullet = Instantiate(Missile, MissilePos.transform.position, MissilePos.transform.rotation);
+            StartCoroutine("BulletsFake");
+        }
+
+        if (bullet)
+        {
+            //for accurating shooting
+
+            bullet.transform.Translate(Vector3.forward * 10f);
+            // This replaces the Translate result. The bullet is placed at most 10 units from this
+            // enemy toward the hero: with the hero 25 away, it ends 10 along.
+            bullet.transform.position = Vector3.MoveTowards(transform.position, hero.transform.position, 10.0f);
+
+            Destroy(bullet, 2.0f);
+
+        }
+
+    }
+
+
+    void OnCollisionEnter(Collision hit)
+    {
+
+
+        if (hit.collider.name == "Hero Player")
+        {
+
+            heroattack.aniControl = true;
+
+            soundchk = true;
+
+            HealthController.lifecounter++;
+
+            // Destroy is deferred until the end of the frame, so the reaction below still runs.
+            Destroy(gameObject);
+
+            new WaitForSeconds(1);
+
+
+            hit.transform.gameObject.GetComponent<Animation>().CrossFade("react");
+            clones = Instantiate(bloodparticles, new Vector3(hero.transform.position.x, hero.transform.position.y + 1f, hero.transform.position.z), hero.transform.rotation) as GameObject;
+            Destroy(clones, 1.0f);
+            //Player hiting
+            hit.transform.gameObject.GetComponent<AudioSource>().PlayOneShot(hitsound);
+
+
+        }
+
+
+    }
+
+    IEnumerator BulletsFake()
+    {
+
+        yield return new WaitForSeconds(3);
+        bulletchk = true;
+        soundchk = false;
+        newattacking40.bulletnew = false;
+    }
+
+
+
+}
