@@ -43,7 +43,7 @@ public class BulletForward : MonoBehaviour
 		if (hit.collider.name == "Hero Player") {
 			heroattack.aniControl = true;
 			soundchk = true;
-			HealthController.lifecounter++;
+			herohealth.lifecount++;
 			// Destroy takes effect at the end of the frame, so the lines below still run.
 			Destroy (this.gameObject);
 			new WaitForSeconds (1f);

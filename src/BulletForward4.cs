@@ -68,7 +68,7 @@ public class BulletForward4 : MonoBehaviour
 
             soundchk = true;
 
-            HealthController.lifecounter++;
+            herohealth.lifecount++;
 
             // Destroy takes effect at frame end, so the lines below still run.
             Destroy(gameObject);

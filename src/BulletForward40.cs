@@ -68,7 +68,7 @@ public class BulletForward40 : MonoBehaviour
 
             soundchk = true;
 
-            HealthController.lifecounter++;
+            herohealth.lifecount++;
 
             // Destroy is deferred until the end of the frame, so the reaction below still runs.
             Destroy(gameObject);

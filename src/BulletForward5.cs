@@ -68,7 +68,7 @@ public class BulletForward5 : MonoBehaviour
 
             soundchk = true;
 
-            HealthController.lifecounter++;
+            herohealth.lifecount++;
 
             // Destruction happens at frame end, so the effects below still execute.
             Destroy(gameObject);

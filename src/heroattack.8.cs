@@ -2,12 +2,6 @@ using UnityEngine;
 using System.Collections;
 
 public partial class heroattack : MonoBehaviour {
-	
-	/// <summary>
-	/// Static, so every heroattack shares it and it keeps its value across scene loads; nothing in
-	/// this file resets it.
-	/// </summary>
-	public static int eneCounter1 = 0;
 
 	/// <summary>
 	/// Each enemyDeathN waits a fixed delay and then destroys its own enemy. WaitForSeconds uses

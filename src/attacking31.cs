@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Enemy 31's attack script: the level switches it on, and the hero's first hit on the enemy sets
+/// firstattack.
+/// </summary>
+public class attacking31 : MonoBehaviour {
+
+	public static bool firstattack;
+}
