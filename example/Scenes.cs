@@ -7,7 +7,11 @@ public static partial class Scenes
 	/// <summary>Puts every scene into the engine's build list.</summary>
 	public static void Register()
 	{
-		Engine.AddScene("equipment", 2, Equipment);
+		Engine.AddScene("equipment", 0, Equipment);
+		Engine.AddScene("levelselect", 1, LevelSelect);
+		Engine.AddScene("loading", 2, Loading);
+		for (int i = 3; i <= 17; i++) Engine.AddScene("level" + i, i, StreetLevel);
+		for (int i = 3; i <= 12; i++) Engine.AddScene("brawl" + i, i, BrawlLevel);
 	}
 
 	/// <summary>A new object of the scene at a position, under a parent when one is given.</summary>

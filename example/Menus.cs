@@ -1,0 +1,13 @@
+// The "levelselect" and "loading" scenes.
+using UnityEngine;
+
+public static partial class Scenes
+{
+	static void LevelSelect()
+	{
+	}
+
+	static void Loading()
+	{
+	}
+}
