@@ -30,6 +30,7 @@ public static class Host
 				if (!Engine.HasScene(rest)) { output.WriteLine("no scene named '" + rest + "'"); return; }
 				Engine.Reset();
 				Engine.Load(rest);
+				Engine.Frame(); // the first frame (Start) runs before a player sees the scene
 				return;
 			case "press":
 				if (words.Length >= 3)
