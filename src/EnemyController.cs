@@ -3,7 +3,8 @@ using UnityEngine.AI;
 
 /// <summary>
 /// An enemy of the Animator levels: it attacks while the hero is within its stopping distance and
-/// dies once its lives are gone, which counts a kill for the hero.
+/// dies once its lives are gone, which counts a kill for the hero. The dead body is no longer tagged
+/// "Enemy": HeroController drops the hero to idle2 every frame while an "Enemy" lies at 0 life.
 /// </summary>
 public class EnemyController : MonoBehaviour {
 
@@ -22,6 +23,7 @@ public class EnemyController : MonoBehaviour {
 			HeroController.KilledEnemyCount++;
 			animator.SetBool ("isDead", true);
 			animator.SetBool ("isAttack1", false);
+			tag = "Untagged";
 			return;
 		}
 		GameObject hero = GameObject.FindWithTag ("Player");
