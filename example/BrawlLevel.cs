@@ -62,6 +62,8 @@ public static partial class Scenes
 			h.currentparticles = h.currentparticles2 = spark;
 		});
 
+		Traffic(); // for HeroController's OnControllerColliderHit (StreetContacts.cs)
+
 		var rig = Obj("CameraRig", 0f, 3f, 4f);
 		var view2 = Obj("View2", 6f, 3f, 10f);
 		view2.transform.rotation = Quaternion.Euler(0f, -60f, 0f);
