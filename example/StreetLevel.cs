@@ -81,6 +81,7 @@ public static partial class Scenes
 		enemies[0].SetActive(false);
 		enemies[Array.IndexOf(slots, 14)].Add<attacking14>(a => a.enabled = false);
 		enemies[Array.IndexOf(slots, 16)].Add<attacking16>(a => a.enabled = false);
+		StreetGunfire(hero, slots, enemies, buttons, joystick, pauseButton, mainCamera.GetComponent<GameDialogs>());
 
 		hero.Add<heroattack>(h =>
 		{

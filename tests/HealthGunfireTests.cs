@@ -1,0 +1,85 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class HealthGunfireTests
+{
+	/// <summary>Runs frames until a bullet changes the hero's damage; the seconds it took.</summary>
+	static float SecondsToNextHit()
+	{
+		float before = herohealth.lifecount;
+		int frames = 0;
+		while (herohealth.lifecount == before && frames < 300) { Engine.Frame(); frames++; }
+		return frames * Engine.FrameTime;
+	}
+
+	static int Lost()
+	{
+		return Enumerable.Range(1, 7).Count(n => Game.Find("Life" + n).GetComponent<Renderer>().material.name == "lost");
+	}
+
+	[Fact]
+	public void EachBulletHurtsTheHeroEvery3SecondsUntilTheLevelFailsAt50()
+	{
+		// Level 7 keeps Enemy1 hidden; with Enemy3 and Enemy4 gone, Enemy2 is the one shooter, 7.2 from the hero.
+		Game.Load("level7");
+		Game.Find("Enemy3").SetActive(false);
+		Game.Find("Enemy4").SetActive(false);
+		var hero = Game.Find("Hero Player");
+		Assert.InRange(SecondsToNextHit(), 0.01f, 0.1f);
+		Assert.Equal(1f, herohealth.lifecount);
+		Assert.Equal("react", hero.GetComponent<Animation>().playing);
+		Assert.Equal(new[] { "gunshot hit" }, hero.GetComponent<AudioSource>().played.Select(c => c.name));
+		Assert.NotNull(Game.Find("HeroBlood(Clone)"));
+
+		float[] thresholds = { 5, 10, 17, 25, 32, 38, 50 };
+		for (int i = 0; i < thresholds.Length; i++)
+		{
+			herohealth.lifecount = thresholds[i] - 1;
+			Assert.InRange(SecondsToNextHit(), 2.9f, 3.05f);
+			Assert.Equal(thresholds[i], herohealth.lifecount);
+			Assert.Equal(i, Lost());
+			Engine.Frame();
+			Assert.Equal(i + 1, Lost());
+		}
+		Game.Wait(2.6f);
+		Assert.False(Game.Find("Buttons").activeSelf || Game.Find("Joystick").activeSelf || Game.Find("PauseButton").activeSelf);
+		Assert.All(typeof(heroattack).GetFields().Where(f => f.Name.StartsWith("enemykilled")), f => Assert.True((bool)f.GetValue(null), f.Name));
+		var failed = Game.Find("FailedDialog");
+		Assert.True(failed.activeSelf);
+		Assert.Equal(0f, Time.timeScale);
+
+		failed.SetActive(false);
+		Time.timeScale = 1f;
+		Game.Wait(2.6f);
+		Assert.False(failed.activeSelf);
+		Assert.DoesNotContain("Exception", Game.Log.ToString());
+	}
+
+	[Fact]
+	public void AShooterWhoseNewattackingIsOffNeverFiresAndBelow5NoSegmentChanges()
+	{
+		// Enemy2, 3 and 4 stand in reach of the hero; Enemy2's fire is never opened.
+		Game.Load("level7");
+		Game.Find("Gun2").GetComponent<newattacking6>().enabled = false;
+		Game.Wait(3.2f);
+		Assert.Equal(4f, herohealth.lifecount);
+		Assert.Equal(0, Lost());
+	}
+
+	[Fact]
+	public void ABulletThatTouchesAnythingButTheHeroDoesNoHarm()
+	{
+		// The hero 12 from Enemy3: its bullet stops 10 along, inside a crate.
+		Game.Load("level7");
+		var hero = Game.Find("Hero Player");
+		hero.transform.position = new Vector3(0f, 0f, -6f);
+		Scenes.Obj("Crate", 0f, 0f, -4f).Add<BoxCollider>();
+		Game.Wait(0.5f);
+		Assert.Contains(Engine.SceneObjects(), g => g.name == "Missile(Clone)" && Vector3.Distance(g.transform.position, new Vector3(0f, 0f, -4f)) < 0.01f);
+		Assert.Equal(0f, herohealth.lifecount);
+		Assert.NotEqual("react", hero.GetComponent<Animation>().playing);
+		Assert.Empty(hero.GetComponent<AudioSource>().played);
+		Assert.Null(Game.Find("HeroBlood(Clone)"));
+	}
+}
