@@ -82,6 +82,7 @@ public static partial class Scenes
 		enemies[Array.IndexOf(slots, 14)].Add<attacking14>(a => a.enabled = false);
 		enemies[Array.IndexOf(slots, 16)].Add<attacking16>(a => a.enabled = false);
 		StreetContacts(slots, enemies);
+		StreetGunfire(hero, slots, enemies, buttons, joystick, pauseButton, mainCamera.GetComponent<GameDialogs>());
 
 		hero.Add<heroattack>(h =>
 		{
