@@ -91,7 +91,7 @@ namespace UnityEngine
 			stateTime = 0f;
 		}
 
-		public bool GetBool(string name) { return bools.TryGetValue(name, out var v) && v; }
+		bool GetBool(string name) { return bools.TryGetValue(name, out var v) && v; }
 
 		public void SetBool(string name, bool value)
 		{

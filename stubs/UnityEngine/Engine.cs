@@ -252,17 +252,16 @@ namespace UnityEngine
 
 		/// <summary>Copies an object, its children and their components; public fields of scripts are copied and
 		/// references into the copied tree point at the copy.</summary>
-		internal static Object Clone(Object original, Vector3? position, Quaternion? rotation)
+		internal static GameObject Clone(GameObject source, Vector3 position, Quaternion rotation)
 		{
-			GameObject source = original is Component oc ? oc.gameObject : (GameObject)original;
 			var map = new Dictionary<Object, Object>();
 			var copy = CloneTree(source, null, map);
 			copy.name = source.name + "(Clone)";
-			if (position.HasValue) copy.transform.position = position.Value;
-			if (rotation.HasValue) copy.transform.rotation = rotation.Value;
+			copy.transform.position = position;
+			copy.transform.rotation = rotation;
 			foreach (var pair in map.Where(p => p.Key is Component && !(p.Key is Transform)).ToList())
 				CopyFields((Component)pair.Key, (Component)pair.Value, map);
-			return original is Component ? map[original] : copy;
+			return copy;
 		}
 
 		static GameObject CloneTree(GameObject src, Transform parent, Dictionary<Object, Object> map)

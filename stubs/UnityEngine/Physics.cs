@@ -107,8 +107,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider { get; internal set; }
-		public float distance { get; internal set; }
-		public Vector3 point { get; internal set; }
 		public Transform transform { get { return collider != null ? collider.transform : null; } }
 	}
 
@@ -117,16 +115,13 @@ namespace UnityEngine
 		internal Collision(Collider other) { collider = other; }
 		public Collider collider { get; }
 		public Transform transform { get { return collider.transform; } }
-		public GameObject gameObject { get { return collider.gameObject; } }
 	}
 
 	public class ControllerColliderHit
 	{
-		internal ControllerColliderHit(CharacterController controller, Collider other) { this.controller = controller; collider = other; }
-		public CharacterController controller { get; }
+		internal ControllerColliderHit(Collider other) { collider = other; }
 		public Collider collider { get; }
 		public Transform transform { get { return collider.transform; } }
-		public GameObject gameObject { get { return collider.gameObject; } }
 	}
 
 	public static class Physics
@@ -149,7 +144,7 @@ namespace UnityEngine
 				if (c.Raycast(origin, dir, maxDistance, out float d) && d < best)
 				{
 					best = d;
-					hitInfo = new RaycastHit { collider = c, distance = d, point = origin + dir * d };
+					hitInfo = new RaycastHit { collider = c };
 				}
 			}
 			return hitInfo.collider != null;
@@ -204,8 +199,8 @@ namespace UnityEngine
 			}
 			Send(a, "OnCollisionEnter", new Collision(b));
 			Send(b, "OnCollisionEnter", new Collision(a));
-			if (a is CharacterController ca && ca.Live) Engine.Deliver(a.gameObject, "OnControllerColliderHit", new ControllerColliderHit(ca, b));
-			if (b is CharacterController cb && cb.Live) Engine.Deliver(b.gameObject, "OnControllerColliderHit", new ControllerColliderHit(cb, a));
+			if (a is CharacterController && a.Live) Engine.Deliver(a.gameObject, "OnControllerColliderHit", new ControllerColliderHit(b));
+			if (b is CharacterController && b.Live) Engine.Deliver(b.gameObject, "OnControllerColliderHit", new ControllerColliderHit(a));
 		}
 
 		/// <summary>A contact message goes to the collider's object and to the object of the body it belongs to.</summary>
