@@ -29,9 +29,6 @@ public static partial class Scenes
 		var pause = Obj("PauseBtn", 0f, 0f, 0f, hud);
 		pause.Add<BoxCollider>(c => c.enabled = false);
 		var lifebg = Obj("LifeBg", 0f, 0f, 0f, hud);
-		var lives = new GameObject[7];
-		for (int i = 0; i < 7; i++)
-			lives[i] = Obj("Life" + (i + 1), i, 0f, 0f, lifebg).Add<Renderer>(r => r.material = new Material("life")).gameObject;
 		var md = Obj("MD", 0f, 0f, 0f, hud).Hidden();
 		var success = Obj("SuccessDialog", 0f, 0f, 0f, hud).Hidden();
 		var failed = Obj("FailedDialog", 0f, 0f, 0f, hud).Hidden();
@@ -69,19 +66,7 @@ public static partial class Scenes
 		view2.transform.rotation = Quaternion.Euler(0f, -60f, 0f);
 		rig.Add<followCam>(f => { f.hero = hero; f.view2 = view2.transform; });
 		var cam = Obj("MainCamera", 0f, 0f, 0f, rig, "MainCamera");
-		cam.Add<herohealth>(h =>
-		{
-			h.theNewMaterial = new Material("lost");
-			h.life1 = lives[0]; h.life2 = lives[1]; h.life3 = lives[2]; h.life4 = lives[3];
-			h.life5 = lives[4]; h.life6 = lives[5]; h.life7 = lives[6];
-			h.bloodparticles = blood;
-			h.superman = hero;
-			h.buttons = btns;
-			h.pausebtn = pause;
-			h.MainCamera = cam;
-			h.joystick = joysticks;
-		});
-		cam.Add<GameDialogs>(d => { d.successDialog = success; d.failedDialog = failed; });
+		LifeBar(cam, lifebg, btns, joysticks, pause, success, failed);
 
 		var start = Obj("LevelStart");
 		start.Add<EnemySpawner>(s => Spawner(s, enemy, Obj("SpawnPoint", 0f, 0f, 6f), kills - second));

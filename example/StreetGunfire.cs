@@ -46,17 +46,24 @@ public static partial class Scenes
 		}
 
 		var lifeBar = Obj("LifeBar", 0f, 100f, 0f);
-		var lives = Enumerable.Range(1, 7).Select(n => Obj("Life" + n, n, 0f, 0f, lifeBar).Add<Renderer>(r => r.material = new Material("life")).gameObject).ToArray();
-		lifeBar.Add<herohealth>(h =>
+		LifeBar(lifeBar, lifeBar, buttons, joystick, pauseButton, dialogs.successDialog, dialogs.failedDialog);
+	}
+
+	/// <summary>The hero's health (herohealth) on holder, its seven life segments Life1-Life7 under segments, and
+	/// the GameDialogs beside it that shows the failure dialog.</summary>
+	static void LifeBar(GameObject holder, GameObject segments, GameObject buttons, GameObject joystick, GameObject pause, GameObject success, GameObject failed)
+	{
+		var lives = Enumerable.Range(1, 7).Select(n => Obj("Life" + n, n, 0f, 0f, segments).Add<Renderer>(r => r.material = new Material("life")).gameObject).ToArray();
+		holder.Add<herohealth>(h =>
 		{
 			h.theNewMaterial = new Material("lost");
 			h.life1 = lives[0]; h.life2 = lives[1]; h.life3 = lives[2]; h.life4 = lives[3];
 			h.life5 = lives[4]; h.life6 = lives[5]; h.life7 = lives[6];
 			h.buttons = buttons;
 			h.joystick = joystick;
-			h.pausebtn = pauseButton;
+			h.pausebtn = pause;
 		});
-		lifeBar.Add<GameDialogs>(d => { d.successDialog = dialogs.successDialog; d.failedDialog = dialogs.failedDialog; });
+		holder.Add<GameDialogs>(d => { d.successDialog = success; d.failedDialog = failed; });
 	}
 
 	/// <summary>Sets the fields that every BulletForward class shares.</summary>
