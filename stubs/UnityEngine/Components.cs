@@ -17,8 +17,6 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		bool enabledValue = true;
-		public bool enabled { get { return enabledValue; } set { enabledValue = value; } }
 		public Material material;
 	}
 

@@ -213,7 +213,7 @@ namespace UnityEngine
 		internal static void StopCoroutinesUnder(GameObject go)
 		{
 			var under = new HashSet<GameObject>(Tree(go.transform).Select(t => t.gameObject));
-			foreach (var co in coroutines) if (under.Contains(co.owner.gameObject)) co.done = true;
+			StopCoroutinesOf(co => under.Contains(co.owner.gameObject));
 		}
 
 		internal static void ScheduleDestroy(Object obj, float delay)

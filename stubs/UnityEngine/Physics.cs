@@ -130,7 +130,7 @@ namespace UnityEngine
 
 		static IEnumerable<Collider> Live()
 		{
-			return Engine.SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<Collider>().Where(c => c.Live);
+			return Engine.SceneObjects().SelectMany(g => g.components).OfType<Collider>().Where(c => c.Live);
 		}
 
 		/// <summary>The nearest collider that the ray enters within maxDistance.</summary>
@@ -162,6 +162,7 @@ namespace UnityEngine
 		internal static void Step()
 		{
 			var live = Live().OrderBy(c => c.id).ToList();
+			var bodies = live.Select(c => c.attachedRigidbody).ToList();
 			var now = new HashSet<(Collider, Collider)>();
 			for (int i = 0; i < live.Count; i++)
 			{
@@ -169,8 +170,7 @@ namespace UnityEngine
 				{
 					Collider a = live[i], b = live[j];
 					if (a.gameObject == b.gameObject) continue;
-					var ra = a.attachedRigidbody;
-					if (ra != null && ra == b.attachedRigidbody) continue;
+					if (bodies[i] != null && bodies[i] == bodies[j]) continue;
 					if (Overlap(a, b)) now.Add((a, b));
 				}
 			}
