@@ -26,6 +26,21 @@ public class EquipmentTests
 		Assert.Contains("Can't resolve the item ID of 99", Game.Log.ToString());
 		Assert.Null(hero.GetComponent<EquipItems>());
 
+		var sword = eq.GetItem(InvBaseItem.Slot.Weapon);
+		var shield = eq.GetItem(InvBaseItem.Slot.Shield);
+		UIItemSlot.heldItem = null;
+		Game.Find("WeaponSlot").SendMessage("OnClick");
+		Engine.Frame();
+		Assert.Same(sword, UIItemSlot.heldItem);
+		Assert.Null(eq.GetItem(InvBaseItem.Slot.Weapon));
+		Assert.Equal("", Game.Find("WeaponSlot").GetComponent<TextMesh>().text);
+		Game.Find("ShieldSlot").SendMessage("OnClick");
+		Assert.Same(sword, UIItemSlot.heldItem);
+		Assert.Same(shield, eq.GetItem(InvBaseItem.Slot.Shield));
+		Game.Find("WeaponSlot").SendMessage("OnClick");
+		Assert.Null(UIItemSlot.heldItem);
+		Assert.Same(sword, eq.GetItem(InvBaseItem.Slot.Weapon));
+
 		var before = Slots.Select(eq.GetItem).ToArray();
 		Game.Find("RandomItemButton").SendMessage("OnClick");
 		Engine.Frame();

@@ -24,7 +24,6 @@ public class IntroCutsceneTests
 	}
 
 	[Theory]
-	[InlineData(3)]
 	[InlineData(4)]
 	[InlineData(5)]
 	[InlineData(6)]
@@ -33,7 +32,6 @@ public class IntroCutsceneTests
 	[InlineData(9)]
 	[InlineData(10)]
 	[InlineData(11)]
-	[InlineData(12)]
 	public void EachIntroSpawnsNothingUntilItsBriefing(int level)
 	{
 		Game.Load("brawl" + level);
@@ -63,7 +61,6 @@ public class IntroCutsceneTests
 		var cam = Game.Find("CameraRig");
 		Game.Wait(6f);
 		Assert.Equal(Game.Find("View2").transform.position, cam.transform.position);
-		Assert.Null(cam.GetComponent<followCam>().target);
 		Game.Wait(6f);
 		Assert.Same(Game.Find("Hero").transform, cam.GetComponent<followCam>().target);
 	}

@@ -25,5 +25,6 @@ public class LookAtTargetTests
 		looker.transform.rotation = Quaternion.Euler(0f, 30f, 0f);
 		Game.Wait(1f);
 		Assert.Equal(30f, looker.transform.rotation.eulerAngles.y, 3);
+		Assert.DoesNotContain("Exception", Game.Log.ToString());
 	}
 }

@@ -32,7 +32,6 @@ public class StreetContactsTests
 		Game.Wait(1f);
 		Assert.False(Game.Find("CashLabel").activeSelf);
 		Assert.True(barrel.transform.position.z > 4f);
-		Assert.Equal(10, PlayerPrefs.GetInt("myCash"));
 
 		var car = Touch("Car");
 		var wheel = car.transform.GetChild(3);

@@ -108,6 +108,6 @@ public static class NGUITools
 	/// <summary>A whole number from min to max, both included.</summary>
 	public static int RandomRange(int min, int max)
 	{
-		return min >= max ? min : Random.Range(min, max + 1);
+		return Random.Range(min, max + 1);
 	}
 }

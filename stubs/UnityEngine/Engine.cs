@@ -169,7 +169,7 @@ namespace UnityEngine
 			{
 				var all = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
 					.Where(x => x.Name == name).ToList();
-				m = all.FirstOrDefault(x => x.GetParameters().Length == args) ?? all.FirstOrDefault(x => x.GetParameters().Length == 0);
+				m = all.FirstOrDefault(x => x.GetParameters().Length == args);
 			}
 			return methods[key] = m;
 		}
@@ -181,7 +181,7 @@ namespace UnityEngine
 			if (m == null) return false;
 			try
 			{
-				var result = m.Invoke(b, m.GetParameters().Length == 1 ? new[] { arg } : null);
+				var result = m.Invoke(b, arg != null ? new[] { arg } : null);
 				if (result is IEnumerator routine) StartCoroutine(b, routine);
 			}
 			catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
@@ -199,12 +199,6 @@ namespace UnityEngine
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			var co = new Coroutine(owner, routine);
-			if (!owner.gameObject.activeInHierarchy)
-			{
-				Debug.LogError("Coroutine couldn't be started because the game object '" + owner.name + "' is inactive!");
-				co.done = true;
-				return co;
-			}
 			coroutines.Add(co);
 			co.Advance();
 			return co;
@@ -268,7 +262,6 @@ namespace UnityEngine
 		{
 			var dst = new GameObject(src.name) { tag = src.tag };
 			dst.activeSelfValue = src.activeSelfValue;
-			if (src.transform is RectTransform) dst.AddComponent<RectTransform>();
 			map[src] = dst;
 			map[src.transform] = dst.transform;
 			dst.transform.localPosition = src.transform.localPosition;
@@ -297,12 +290,6 @@ namespace UnityEngine
 		static object CopyValue(object v, Dictionary<Object, Object> map)
 		{
 			if (v is Object o) return o != null && map.TryGetValue(o, out var n) ? n : v;
-			if (v is Array a)
-			{
-				var copy = (Array)a.Clone();
-				for (int i = 0; i < copy.Length; i++) copy.SetValue(CopyValue(copy.GetValue(i), map), i);
-				return copy;
-			}
 			if (v is ICollection && v.GetType().IsGenericType) return Activator.CreateInstance(v.GetType(), v);
 			return v;
 		}
@@ -316,11 +303,11 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 
-	/// <summary>A running coroutine: steps its routine, and the routines it yields, until each yield's wait is over.</summary>
+	/// <summary>A running coroutine: steps its routine until each yield's wait is over.</summary>
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal readonly MonoBehaviour owner;
-		readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+		readonly IEnumerator routine;
 		object waitingFor;
 		double resumeAt;
 		int steppedAt;
@@ -329,7 +316,7 @@ namespace UnityEngine
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			this.owner = owner;
-			stack.Push(routine);
+			this.routine = routine;
 		}
 
 		internal bool Ready()
@@ -339,7 +326,6 @@ namespace UnityEngine
 			{
 				case WaitForSeconds _: return Engine.time + 1e-9 >= resumeAt;
 				case AsyncOperation op: return op.isDone;
-				case Coroutine co: return co.done;
 				default: return true;
 			}
 		}
@@ -347,23 +333,11 @@ namespace UnityEngine
 		internal void Advance()
 		{
 			steppedAt = Engine.frameCount;
-			while (!done)
-			{
-				var top = stack.Peek();
-				bool more;
-				try { more = top.MoveNext(); }
-				catch (Exception e) { Debug.LogException(e); done = true; return; }
-				if (!more)
-				{
-					stack.Pop();
-					if (stack.Count == 0) done = true;
-					continue;
-				}
-				if (top.Current is IEnumerator nested) { stack.Push(nested); continue; }
-				waitingFor = top.Current;
-				if (waitingFor is WaitForSeconds w) resumeAt = Engine.time + w.seconds;
-				return;
-			}
+			try { done = !routine.MoveNext(); }
+			catch (Exception e) { Debug.LogException(e); done = true; }
+			if (done) return;
+			waitingFor = routine.Current;
+			if (waitingFor is WaitForSeconds w) resumeAt = Engine.time + w.seconds;
 		}
 	}
 
@@ -378,7 +352,6 @@ namespace UnityEngine
 	{
 		public static float deltaTime { get; internal set; }
 		public static float timeScale = 1f;
-		public static float time { get { return (float)Engine.time; } }
 	}
 
 	public static class Application
@@ -415,7 +388,7 @@ namespace UnityEngine
 	{
 		static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
 
-		public static int GetInt(string key, int defaultValue = 0) { return ints.TryGetValue(key, out var v) ? v : defaultValue; }
+		public static int GetInt(string key) { return ints.TryGetValue(key, out var v) ? v : 0; }
 		public static void SetInt(string key, int value) { ints[key] = value; }
 		public static void DeleteAll() { ints.Clear(); }
 	}

@@ -26,7 +26,6 @@ namespace UnityEngine
 		public static implicit operator bool(Object o) { return !Dead(o); }
 		public override bool Equals(object other) { return other is Object o ? this == o : other == null && destroyed; }
 		public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
-		public override string ToString() { return name; }
 
 		/// <summary>Removes the object at the end of this frame, or once t seconds of scaled time have passed.</summary>
 		public static void Destroy(Object obj, float t = 0f)
@@ -123,18 +122,18 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls the method named methodName on every script of this object.</summary>
-		public void SendMessage(string methodName, object value = null)
+		public void SendMessage(string methodName)
 		{
-			if (!Engine.Deliver(this, methodName, value))
+			if (!Engine.Deliver(this, methodName, null))
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
 		/// <summary>Calls the method on this object and on each of its parents; an error when none has it.</summary>
-		public void SendMessageUpwards(string methodName, object value = null)
+		public void SendMessageUpwards(string methodName)
 		{
 			bool received = false;
 			for (Transform t = transform; t != null; t = t.parent)
-				received |= Engine.Deliver(t.gameObject, methodName, value);
+				received |= Engine.Deliver(t.gameObject, methodName, null);
 			if (!received) Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
@@ -174,11 +173,6 @@ namespace UnityEngine
 		internal bool started;
 
 		public static void print(object message) { Debug.Log(message); }
-
-		public Coroutine StartCoroutine(IEnumerator routine)
-		{
-			return Engine.StartCoroutine(this, routine);
-		}
 
 		public Coroutine StartCoroutine(string methodName, object value = null)
 		{

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public class Collider : Component
+	public abstract class Collider : Component
 	{
 		static int lastId;
 		internal readonly int id = ++lastId;
@@ -16,7 +16,7 @@ namespace UnityEngine
 		public bool isTrigger;
 		public Vector3 center = Vector3.zero;
 
-		internal virtual Vector3 HalfSize { get { return Vector3.one * 0.5f; } }
+		internal abstract Vector3 HalfSize { get; }
 
 		public Rigidbody attachedRigidbody { get { return gameObject.GetComponentInParent<Rigidbody>(); } }
 
@@ -99,15 +99,11 @@ namespace UnityEngine
 		}
 	}
 
-	public struct Ray
-	{
-		public Vector3 origin, direction;
-	}
+	public struct Ray { }
 
 	public struct RaycastHit
 	{
 		public Collider collider { get; internal set; }
-		public Transform transform { get { return collider != null ? collider.transform : null; } }
 	}
 
 	public class Collision

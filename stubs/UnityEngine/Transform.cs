@@ -14,17 +14,12 @@ namespace UnityEngine
 
 		public Transform parent { get { return parentValue; } }
 
-		/// <summary>Moves this transform under a new parent; it keeps its world pose, or its local one when told so.</summary>
-		public void SetParent(Transform newParent, bool worldPositionStays = true)
+		/// <summary>Moves this transform under a new parent, keeping its local pose (the only way the callers ask for).</summary>
+		public void SetParent(Transform newParent, bool worldPositionStays)
 		{
-			Vector3 p = position;
-			Quaternion r = rotation;
 			if (parentValue != null) parentValue.children.Remove(this);
 			parentValue = newParent;
 			if (newParent != null) newParent.children.Add(this);
-			if (!worldPositionStays) return;
-			position = p;
-			rotation = r;
 		}
 
 		internal void TakeOver(Transform old)
