@@ -48,13 +48,13 @@ public class StreetLevelTests
 	[Theory]
 	[InlineData(1.2f)]
 	[InlineData(-1.2f)]
-	public void AnEnemyBesideTheHeroIsFoundByTheSideRayOnThatSide(float toTheRight)
+	public void AnEnemyBesideTheHeroIsFoundByTheSideRayOnThatSide(float enemyToTheRight)
 	{
 		Game.Load("level5");
 		Game.Wait(3.2f);
 		var enemy = Game.Find("Enemy2");
 		var hero = StandBefore("Enemy2", 0.7f);
-		hero.transform.position -= new Vector3(toTheRight, 0f, 0f);
+		hero.transform.position -= new Vector3(enemyToTheRight, 0f, 0f);
 		hero.SendMessage("punchButton");
 		Game.Wait(2f);
 		Assert.Equal("death", enemy.GetComponent<Animation>().playing);
