@@ -34,7 +34,7 @@ public class BulletForward39 : MonoBehaviour
 		}
 		if (bullet) {
 			bullet.transform.Translate (Vector3.forward * 10);
-			bullet.transform.position = Vector3.MoveTowards (transform.position, hero.transform.position, 10f);
+			bullet.transform.position = Vector3.MoveTowards (bullet.transform.position, hero.transform.position, 10f);
 			Destroy (bullet, 2.0f);
 		}
 	}

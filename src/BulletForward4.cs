@@ -46,9 +46,9 @@ public class BulletForward4 : MonoBehaviour
             //for accurating shooting
 
             bullet.transform.Translate(Vector3.forward * 10f);
-            // This overrides the Translate result. The bullet sits at most 10 units from this
-            // enemy toward the hero: with the hero 25 away, it lands 10 along that line.
-            bullet.transform.position = Vector3.MoveTowards(transform.position, hero.transform.position, 10.0f);
+            // From there it closes up to 10 more units on the hero, so it reaches him within a
+            // few frames however far he stands.
+            bullet.transform.position = Vector3.MoveTowards(bullet.transform.position, hero.transform.position, 10.0f);
 
             Destroy(bullet, 2.0f);
 

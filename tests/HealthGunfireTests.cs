@@ -26,6 +26,7 @@ public class HealthGunfireTests
 		Game.Find("Enemy3").SetActive(false);
 		Game.Find("Enemy4").SetActive(false);
 		var hero = Game.Find("Hero Player");
+		Engine.Frame(); // Start clears the damage an earlier level left
 		Assert.InRange(SecondsToNextHit(), 0.01f, 0.1f);
 		Assert.Equal(1f, herohealth.lifecount);
 		Assert.Equal("react", hero.GetComponent<Animation>().playing);
@@ -68,18 +69,23 @@ public class HealthGunfireTests
 	}
 
 	[Fact]
-	public void ABulletThatTouchesAnythingButTheHeroDoesNoHarm()
+	public void ABulletPassesWhatItTouchesHarmlesslyAndReachesAHeroFartherThan10()
 	{
-		// The hero 12 from Enemy3: its bullet stops 10 along, inside a crate.
+		// Enemy3 the one shooter and the hero 40 from it: the bullet ends its first frame 20 along, inside a crate.
 		Game.Load("level7");
+		Game.Find("Enemy2").SetActive(false);
+		Game.Find("Enemy4").SetActive(false);
 		var hero = Game.Find("Hero Player");
-		hero.transform.position = new Vector3(0f, 0f, -6f);
-		Scenes.Obj("Crate", 0f, 0f, -4f).Add<BoxCollider>();
-		Game.Wait(0.5f);
-		Assert.Contains(Engine.SceneObjects(), g => g.name == "Missile(Clone)" && Vector3.Distance(g.transform.position, new Vector3(0f, 0f, -4f)) < 0.01f);
+		hero.transform.position = new Vector3(0f, 0f, -34f);
+		Scenes.Obj("Crate", 0f, 0f, -14f).Add<BoxCollider>();
+		while (Game.Find("Missile(Clone)") == null) Engine.Frame();
+		Assert.True(Vector3.Distance(Game.Find("Missile(Clone)").transform.position, new Vector3(0f, 0f, -14f)) < 0.01f);
 		Assert.Equal(0f, herohealth.lifecount);
 		Assert.NotEqual("react", hero.GetComponent<Animation>().playing);
 		Assert.Empty(hero.GetComponent<AudioSource>().played);
 		Assert.Null(Game.Find("HeroBlood(Clone)"));
+
+		Assert.InRange(SecondsToNextHit(), 0.01f, 0.05f);
+		Assert.Equal("react", hero.GetComponent<Animation>().playing);
 	}
 }
