@@ -20,6 +20,7 @@ public class HeroController : MonoBehaviour {
 	public GameObject particlepositionkick2;
 	public GameObject currentparticles,currentparticles2;
 	public bool onetimespawn,secondtimespawn;
+	private bool levelcomplete;
 
 	void Start () {
 		onetimespawn = false;
@@ -295,7 +296,7 @@ public class HeroController : MonoBehaviour {
 	void OnControllerColliderHit(ControllerColliderHit hit) {
 		// The tag selects the wheel script: "traffic" vehicles use tyrerotate, "traffic1" vehicles
 		// use tyrerotate1. Both expect four wheel children at indexes 0 to 3.
-		if(hit.collider.tag == "traffic")
+		if(hit.collider.tag == "traffic" && hit.transform.GetComponent<CharterScript>().enabled)
 		{
 			hit.transform.GetComponent<CharterScript>().enabled = false;
 			hit.transform.GetChild(0).GetComponent<tyrerotate>().enabled = false;
@@ -306,7 +307,7 @@ public class HeroController : MonoBehaviour {
 			// seconds.
 			StartCoroutine("TrafficOn", hit);
 		}
-		if(hit.collider.tag == "traffic1")
+		if(hit.collider.tag == "traffic1" && hit.transform.GetComponent<CharterScript>().enabled)
 		{
 			hit.transform.GetComponent<CharterScript>().enabled = false;
 			hit.transform.GetChild(0).GetComponent<tyrerotate1>().enabled = false;
@@ -334,6 +335,9 @@ public class HeroController : MonoBehaviour {
 	}
 	IEnumerator LevelComplete()							// Level complete: hide controls and show the success dialog
 	{
+		// Update starts this every frame once the kills reach the target; only the first run goes on.
+		if (levelcomplete) yield break;
+		levelcomplete = true;
 		// Controls are hidden almost at once, so no attack buttons can be pressed during the
 		// 2-second wait before the dialog.
 		yield return new WaitForSeconds(0.01f);

@@ -21,7 +21,7 @@ public partial class heroattack : MonoBehaviour {
 			hit.transform.gameObject.GetComponent<Rigidbody>().AddForce(transform.forward * 500);
 			StartCoroutine("thingshit");
 		}
-		if (hit.collider.tag == "traffic")
+		if (hit.collider.tag == "traffic" && hit.transform.gameObject.GetComponent<CharterScript>().enabled)
 		{
 			print (hit.collider.name+" Hit with You");
 			
@@ -38,7 +38,7 @@ public partial class heroattack : MonoBehaviour {
 			StartCoroutine("TrafficOn",hit);
 
 		}
-		if (hit.collider.tag == "traffic1")
+		if (hit.collider.tag == "traffic1" && hit.transform.gameObject.GetComponent<CharterScript>().enabled)
 		{
 			print (hit.collider.name+" Hit with You");
 			
@@ -54,7 +54,7 @@ public partial class heroattack : MonoBehaviour {
 			StartCoroutine("TrafficOn1",hit);
 			
 		}
-		if (hit.collider.tag == "walkers"){
+		if (hit.collider.tag == "walkers" && hit.transform.gameObject.GetComponent<CharterScript>().enabled){
 			print (hit.collider.name+" Hit with You");
 			hit.transform.gameObject.GetComponent<CharterScript>().enabled = false;
 			StartCoroutine("CitizensOn",hit);
