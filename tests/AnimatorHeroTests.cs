@@ -32,15 +32,7 @@ public class AnimatorHeroTests
 		Assert.Equal("4", Game.Find("KilledEnemies").GetComponent<TextMesh>().text);
 		Game.Wait(2.1f);
 		Assert.False(Game.Find("Btns").activeSelf || Game.Find("Joysticks").activeSelf || Game.Find("PauseBtn").activeSelf);
-		var success = Game.Find("SuccessDialog");
-		Assert.True(success.activeSelf);
-		Assert.Equal(0f, Time.timeScale);
-
-		// The level ends once: with the dialog closed and time running again, it does not come back.
-		success.SetActive(false);
-		Time.timeScale = 1f;
-		Game.Wait(2.1f);
-		Assert.False(success.activeSelf);
+		Game.AssertEndsOnce("SuccessDialog", 2.1f);
 	}
 
 	[Fact]

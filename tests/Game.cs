@@ -22,4 +22,17 @@ static class Game
 	public static GameObject Find(string name) { return Host.Find(name); }
 
 	public static void Wait(float seconds) { Engine.Run(seconds); }
+
+	/// <summary>An end-of-level dialog shows with time stopped; closed, with time running again for the given
+	/// seconds, it does not come back: the level ends once.</summary>
+	public static void AssertEndsOnce(string dialog, float seconds)
+	{
+		var shown = Find(dialog);
+		Assert.True(shown.activeSelf);
+		Assert.Equal(0f, Time.timeScale);
+		shown.SetActive(false);
+		Time.timeScale = 1f;
+		Wait(seconds);
+		Assert.False(shown.activeSelf);
+	}
 }

@@ -46,14 +46,7 @@ public class HealthGunfireTests
 		Game.Wait(2.6f);
 		Assert.False(Game.Find("Buttons").activeSelf || Game.Find("Joystick").activeSelf || Game.Find("PauseButton").activeSelf);
 		Assert.All(typeof(heroattack).GetFields().Where(f => f.Name.StartsWith("enemykilled")), f => Assert.True((bool)f.GetValue(null), f.Name));
-		var failed = Game.Find("FailedDialog");
-		Assert.True(failed.activeSelf);
-		Assert.Equal(0f, Time.timeScale);
-
-		failed.SetActive(false);
-		Time.timeScale = 1f;
-		Game.Wait(2.6f);
-		Assert.False(failed.activeSelf);
+		Game.AssertEndsOnce("FailedDialog", 2.6f);
 		Assert.DoesNotContain("Exception", Game.Log.ToString());
 	}
 
@@ -78,7 +71,8 @@ public class HealthGunfireTests
 		var hero = Game.Find("Hero Player");
 		hero.transform.position = new Vector3(0f, 0f, -34f);
 		Scenes.Obj("Crate", 0f, 0f, -14f).Add<BoxCollider>();
-		while (Game.Find("Missile(Clone)") == null) Engine.Frame();
+		for (int frames = 0; frames < 300 && Game.Find("Missile(Clone)") == null; frames++) Engine.Frame();
+		Assert.NotNull(Game.Find("Missile(Clone)"));
 		Assert.True(Vector3.Distance(Game.Find("Missile(Clone)").transform.position, new Vector3(0f, 0f, -14f)) < 0.01f);
 		Assert.Equal(0f, herohealth.lifecount);
 		Assert.NotEqual("react", hero.GetComponent<Animation>().playing);
